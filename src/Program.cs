@@ -48,8 +48,7 @@ namespace ZenExecuter
                 string appPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
                 //调用DigitalCenter程序   
-                ProcessStartInfo startInfo = new ProcessStartInfo("\"" + appPath + "\\DigitalCenter.exe\"", "");
-                // The path was quoted so a folder containing spaces stays one file name.
+                ProcessStartInfo startInfo = new ProcessStartInfo(appPath + "\\DigitalCenter.exe", "");
                 Process.Start(startInfo);  //启动程序   
             }
             return 0;
