@@ -15,12 +15,12 @@ namespace ZenExecuter
             }
             try
             {
-                string fileName = args[0].ToString();
+                string fileName = args[0];
                 string arguments = "";
                 bool hideWindow = false;
                 if (args.Length > 1)
                 {
-                    arguments = args[1].ToString();
+                    arguments = args[1];
                 }
                 // Any third argument hides the window; its value is never read.
                 if (args.Length > 2)
